@@ -7,15 +7,15 @@ public class Mobile : MonoBehaviour
 
     void Start()
     {
-        RequestM();
+        RequestAd();
     }
 
-    public void RequestM()
+    public void RequestAd()
     {
         m_Interstitial = new InterstitialAd();
     }
 
-    public void ShowM()
+    public void ShowAd()
     {
         m_Interstitial.Show();
     }

@@ -57,7 +57,7 @@ public class PauseMenu : MonoBehaviour
         m_TimeScaleRef = Time.timeScale;
         Time.timeScale = 0f;
         m_Paused = true;
-        Camera.main.GetComponent<Mobile>().ShowM();
+        Camera.main.GetComponent<Mobile>().ShowAd();
     }
 
 
@@ -65,7 +65,7 @@ public class PauseMenu : MonoBehaviour
     {
         Time.timeScale = m_TimeScaleRef;
         m_Paused = false;
-        Camera.main.GetComponent<Mobile>().RequestM();
+        Camera.main.GetComponent<Mobile>().RequestAd();
     }
 
 
